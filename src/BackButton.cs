@@ -1,0 +1,15 @@
+using UnityEngine;
+
+//This is just to have an outside key code for the menu option.
+public class BackButton : MonoBehaviour {
+	void Update () {
+		if (Input.GetKeyDown(KeyCode.Escape)){
+			// Any scene other than the menu returns to scene 1.
+			if (Application.loadedLevel !=1) 
+				Application.LoadLevel(1);
+			// Checked after the load call, so pressing Escape on the menu quits.
+			if (Application.loadedLevel ==1) 
+				Application.Quit();
+		}
+	}
+}

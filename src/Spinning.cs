@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class Spinning : MonoBehaviour {
+	public Transform cam;
+	private bool p1;
+	private bool p12;
+	private bool p12go;
+	private bool pN;
+	private bool pN2;
+	private bool pNgo;
+	// Update is called once per frame
+	void Update () {
+		// After touching a "P1" trigger, the camera orbits this object about -X at 90 degrees per
+		// second every frame.
+		if (p1==true) cam.RotateAround(transform.position, Vector3.left, 90 * Time.deltaTime);
+		if (pN==true){
+		// Once "PN" is touched the camera is pinned every frame to rotation (14, 0, 0) and local
+		// position (0, 6, -25).
+		cam.localEulerAngles = new Vector3(14, cam.localEulerAngles.y, cam.localEulerAngles.z);
+		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, 0, cam.localEulerAngles.z);
+		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, cam.localEulerAngles.y, 0);
+		cam.localPosition = new Vector3(0, cam.localPosition.y, cam.localPosition.z);
+		cam.localPosition = new Vector3(cam.localPosition.x, 6, cam.localPosition.z);
+		cam.localPosition = new Vector3(cam.localPosition.x, cam.localPosition.y, -25);
+		}
+	}
+	public void OnTriggerEnter(Collider hit) {
+		if (hit.gameObject.tag == "P1") p1 = true;
+		// Touching "PN" also stops the orbit, since p1 is cleared.
+		if (hit.gameObject.tag == "PN") {
+		pN = true;
+		p1 = false;}
+}
+}

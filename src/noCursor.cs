@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class noCursor : MonoBehaviour {
+	// Use this for initialization
+void Start () {
+
+	}
+	
+	
+}
