@@ -13,6 +13,7 @@ namespace UnityEngine {
 		public static bool quit;
 		internal static readonly List<GameObject> doomed = new List<GameObject>();
 		internal static readonly HashSet<string> keys = new HashSet<string>();
+		static readonly List<(GameObject mover, GameObject trigger)> entered = new List<(GameObject, GameObject)>();
 		internal static int? nextLevel;
 		static Action<int> build;
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -23,6 +24,7 @@ namespace UnityEngine {
 			scene.Clear();
 			doomed.Clear();
 			keys.Clear();
+			entered.Clear();
 			nextLevel = null;
 			quit = false;
 			Time.time = 0;
@@ -40,10 +42,18 @@ namespace UnityEngine {
 			Time.time += Time.deltaTime;
 			foreach (var b in Behaviours())
 				if (!b.started) { b.started = true; Send(b, "Start"); }
+			// As Unity's physics step does, triggers come after Start and before Update.
+			foreach (var (mover, trigger) in entered) {
+				foreach (var c in mover.components.ToList()) Send(c, "OnTriggerEnter", trigger.GetComponent<Collider>());
+				foreach (var c in trigger.components.ToList()) Send(c, "OnTriggerEnter", mover.GetComponent<Collider>());
+			}
+			entered.Clear();
 			foreach (var b in Behaviours())
 				if (b.started) Send(b, "Update");
 			foreach (var b in Behaviours())
 				b.RunCoroutines();
+			// As in Unity, destroys take effect after the Update loop, before anything is drawn.
+			Flush();
 			GUI.drawn.Clear();
 			foreach (var b in Behaviours()) {
 				GUI.color = Color.white;
@@ -55,8 +65,7 @@ namespace UnityEngine {
 				nextLevel = null;
 				Load(level);
 			}
-			foreach (var g in doomed) Remove(g);
-			doomed.Clear();
+			Flush();
 		}
 
 		// The mouse goes down and up at that point, in the next frame.
@@ -65,11 +74,8 @@ namespace UnityEngine {
 		// The key goes down in the next frame.
 		public static void Press(string key) { keys.Add(key); }
 
-		// One object enters the other's trigger: the scripts on each get the other's collider.
-		public static void Enter(GameObject mover, GameObject trigger) {
-			foreach (var c in mover.components.ToList()) Send(c, "OnTriggerEnter", trigger.GetComponent<Collider>());
-			foreach (var c in trigger.components.ToList()) Send(c, "OnTriggerEnter", mover.GetComponent<Collider>());
-		}
+		// One object enters the other's trigger in the next frame: the scripts on each get the other's collider.
+		public static void Enter(GameObject mover, GameObject trigger) { entered.Add((mover, trigger)); }
 
 		internal static void Send(Component c, string message, params object[] args) {
 			var key = (c.GetType(), message);
@@ -84,6 +90,11 @@ namespace UnityEngine {
 			foreach (var g in scene.Where(g => !g.persistent).ToList()) Remove(g);
 			Application.loadedLevel = level;
 			build(level);
+		}
+
+		static void Flush() {
+			foreach (var g in doomed) Remove(g);
+			doomed.Clear();
 		}
 
 		static void Remove(GameObject g) {
