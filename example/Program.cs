@@ -132,8 +132,7 @@ public static class Program {
 				Engine.Press(words[1]);
 				Frame();
 				break;
-			case "touch" when words.Length == 2 && player && GameObject.Find(words[1]):
-				var target = GameObject.Find(words[1]);
+			case "touch" when words.Length == 2 && player && GameObject.Find(words[1]) is GameObject target:
 				player.transform.position = target.transform.position;
 				Engine.Enter(player, target);
 				Frame();

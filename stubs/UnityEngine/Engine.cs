@@ -30,8 +30,6 @@ namespace UnityEngine {
 			Time.time = 0;
 			Time.timeScale = 1;
 			Application.targetFrameRate = 0;
-			Screen.showCursor = true;
-			Screen.lockCursor = false;
 			GUI.Reset();
 			PlayerPrefs.Open(prefsFile);
 			Load(0);
@@ -118,7 +116,7 @@ namespace UnityEngine {
 
 	public static class Screen {
 		public static int width, height;
-		public static bool showCursor, lockCursor;
+		public static bool showCursor = true, lockCursor;
 	}
 
 	public static class Time {

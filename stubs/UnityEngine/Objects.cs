@@ -14,7 +14,7 @@ namespace UnityEngine {
 		// False for null and for a destroyed object.
 		public static implicit operator bool(Object o) => o != null && !o.destroyed;
 
-		// Takes effect at the end of the frame.
+		// Takes effect after the frame's Update loop, before anything is drawn.
 		public static void Destroy(Object o) {
 			if (o) Engine.doomed.Add((GameObject)o);
 		}
