@@ -42,8 +42,8 @@ namespace UnityEngine {
 				if (!b.started) { b.started = true; Send(b, "Start"); }
 			// As Unity's physics step does, triggers come after Start and before Update.
 			foreach (var (mover, trigger) in entered) {
-				foreach (var c in mover.components.ToList()) Send(c, "OnTriggerEnter", trigger.GetComponent<Collider>());
-				foreach (var c in trigger.components.ToList()) Send(c, "OnTriggerEnter", mover.GetComponent<Collider>());
+				Trigger(mover, trigger);
+				Trigger(trigger, mover);
 			}
 			entered.Clear();
 			foreach (var b in Behaviours())
@@ -80,6 +80,10 @@ namespace UnityEngine {
 			if (!methods.TryGetValue(key, out var method))
 				methods[key] = method = key.Item1.GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			method?.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
+		}
+
+		static void Trigger(GameObject g, GameObject other) {
+			foreach (var c in g.components.ToList()) Send(c, "OnTriggerEnter", other.GetComponent<Collider>());
 		}
 
 		static List<MonoBehaviour> Behaviours() => scene.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
