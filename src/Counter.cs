@@ -7,8 +7,9 @@ public class Counter : MonoBehaviour {
 	public static int count;
 	
 	void Awake(){
-		// Find also matches this object when it is named Counter.
-		if (GameObject.Find("Counter")!=null)
+		// Find may return this object itself, so only another object named Counter counts.
+		GameObject found = GameObject.Find("Counter");
+		if (found!=null && found!=gameObject)
 			Destroy(gameObject);
 		DontDestroyOnLoad(gameObject);
 	}

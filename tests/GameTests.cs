@@ -103,6 +103,7 @@ public class GameTests {
 		Assert.Equal("level music", music.clip.name);
 		Run("load 1", "wait 0.05");
 		Assert.Same(music, Assert.Single(Players()));
+		Assert.Single(Engine.scene, g => g.name == "Counter");
 		Click("Music");
 		Run("wait 0.05");
 		Assert.False(music.isPlaying);
