@@ -47,8 +47,10 @@ public class Perspective1 : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider hit){
-		if (hit.gameObject.tag == "P1")
+		if (hit.gameObject.tag == "P1"){
 			p1 = true;
+			pN = false;
+		}
 		if (hit.gameObject.tag == "PN"){
 			pN = true;
 			p1 = false;

@@ -14,8 +14,8 @@ public class Spinning : MonoBehaviour {
 		// second every frame.
 		if (p1==true) cam.RotateAround(transform.position, Vector3.left, 90 * Time.deltaTime);
 		if (pN==true){
-		// Once "PN" is touched the camera is pinned every frame to rotation (14, 0, 0) and local
-		// position (0, 6, -25).
+		// Once "PN" is touched, until the next "P1", the camera is pinned every frame to rotation
+		// (14, 0, 0) and local position (0, 6, -25).
 		cam.localEulerAngles = new Vector3(14, cam.localEulerAngles.y, cam.localEulerAngles.z);
 		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, 0, cam.localEulerAngles.z);
 		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, cam.localEulerAngles.y, 0);
@@ -25,7 +25,9 @@ public class Spinning : MonoBehaviour {
 		}
 	}
 	public void OnTriggerEnter(Collider hit) {
-		if (hit.gameObject.tag == "P1") p1 = true;
+		if (hit.gameObject.tag == "P1") {
+		p1 = true;
+		pN = false;}
 		// Touching "PN" also stops the orbit, since p1 is cleared.
 		if (hit.gameObject.tag == "PN") {
 		pN = true;

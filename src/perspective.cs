@@ -36,7 +36,7 @@ public class Perspective : MonoBehaviour {
 			}
 		}
 		
-		// Once set, PN pins the camera to the fixed view on every frame.
+		// Until the next P1, PN pins the camera to the fixed view on every frame.
 		if (pN){
 			Vector3 angles = cam.localEulerAngles;
 			angles.x = 14;
@@ -54,8 +54,10 @@ public class Perspective : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter (Collider hit){
-		if (hit.gameObject.tag == "P1")
+		if (hit.gameObject.tag == "P1"){
 			p1 = true;
+			pN = false;
+		}
 		if (hit.gameObject.tag == "PN"){
 			pN = true;
 			p1 = false;

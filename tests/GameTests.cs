@@ -59,11 +59,13 @@ public class GameTests {
 		return int.Parse(GUI.drawn.Single(d => d.text.StartsWith("Score: ")).text.Substring(7));
 	}
 
-	// After PN the camera is back at its fixed view.
+	// After PN the camera is back at its fixed view, and the next P1 moves it again.
 	static void FixedView() {
 		Run("touch PN");
 		Assert.Equal(new Vector3(0, 6, -25), Camera.main.transform.position);
 		Angles(new Vector3(14, 0, 0), Camera.main.transform.eulerAngles);
+		Run("touch P1", "wait 0.5");
+		Assert.NotEqual(new Vector3(0, 6, -25), Camera.main.transform.position);
 	}
 
 	[Fact]
