@@ -4,11 +4,11 @@ using UnityEngine;
 public class BackButton : MonoBehaviour {
 	void Update () {
 		if (Input.GetKeyDown(KeyCode.Escape)){
-			// Any scene other than the menu returns to scene 1.
-			if (Application.loadedLevel !=1) 
-				Application.LoadLevel(1);
+			// Any scene other than the menu returns to the menu.
+			if (Application.loadedLevel !=LevelName.menu) 
+				Application.LoadLevel(LevelName.menu);
 			// Checked after the load call, so pressing Escape on the menu quits.
-			if (Application.loadedLevel ==1) 
+			if (Application.loadedLevel ==LevelName.menu) 
 				Application.Quit();
 		}
 	}

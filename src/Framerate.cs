@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class Framerate : MonoBehaviour {
 	void Awake () {
-		// Scene 7 is the score screen, which reads the raw level scores.
 		Application.targetFrameRate = 70;
 		
-		// Every other scene clears them, so the score screen shows only the last run.
-		if (Application.loadedLevel != 7){
+		// Every scene but the score screen clears the raw level scores, so the score screen
+		// shows only the last run.
+		if (Application.loadedLevel != LevelName.score){
 			PlayerPrefs.SetInt("level1raw", 0);
 			PlayerPrefs.SetInt("level2raw", 0);
 			PlayerPrefs.SetInt("level3raw", 0);
