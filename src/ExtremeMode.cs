@@ -14,7 +14,7 @@ public class ExtremeMode : MonoBehaviour {
 		int high = Screen.height/10;
 		
 		// Anchored to the bottom right corner, partly below the screen edge.
-		toggleTxt = GUI.Toggle(new Rect(Screen.width/1 - wide, Screen.height-high/2.5f, wide, high), toggleTxt, "Extreme?");
+		toggleTxt = GUI.Toggle(new Rect(Screen.width - wide, Screen.height-high/2.5f, wide, high), toggleTxt, "Extreme?");
 	}
 	
 	/// <summary>

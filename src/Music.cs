@@ -19,8 +19,8 @@ public class Music : MonoBehaviour {
 			transform.audio.Play();
 		// Menu scenes lie below level1, so they play the menu clip.
 		if (Application.loadedLevel < LevelName.level1)
-			(transform.GetComponent(typeof(AudioSource))as AudioSource).audio.clip = musicMenu;
+			transform.audio.clip = musicMenu;
 		else if (Application.loadedLevel >= LevelName.level1)
-			(transform.GetComponent(typeof(AudioSource))as AudioSource).audio.clip = music;
+			transform.audio.clip = music;
 	}
 }

@@ -15,7 +15,7 @@ public class MusicToggle : MonoBehaviour {
 		int high = Screen.height/10;
 		
 		// The toggle sits above the extreme toggle in the same corner.
-		toggleTxt = GUI.Toggle(new Rect(Screen.width/1 - wide/1, Screen.height-high/1.5f, wide, high), toggleTxt, "Music");
+		toggleTxt = GUI.Toggle(new Rect(Screen.width - wide, Screen.height-high/1.5f, wide, high), toggleTxt, "Music");
 	}
 	
 	void Update () {

@@ -6,9 +6,8 @@ public class Quit : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		var t = true;
 	   // While ExtremeMode.toggleTxt is true, every frame destroys the object named "Checkpoint".
-	   if(ExtremeMode.toggleTxt ==t){
+	   if(ExtremeMode.toggleTxt ==true){
 		   Destroy( GameObject.Find("Checkpoint"));
 	   }
 	}
