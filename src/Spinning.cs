@@ -16,12 +16,8 @@ public class Spinning : MonoBehaviour {
 		if (pN==true){
 		// Once "PN" is touched, until the next "P1", the camera is pinned every frame to rotation
 		// (14, 0, 0) and local position (0, 6, -25).
-		cam.localEulerAngles = new Vector3(14, cam.localEulerAngles.y, cam.localEulerAngles.z);
-		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, 0, cam.localEulerAngles.z);
-		cam.localEulerAngles = new Vector3(cam.localEulerAngles.x, cam.localEulerAngles.y, 0);
-		cam.localPosition = new Vector3(0, cam.localPosition.y, cam.localPosition.z);
-		cam.localPosition = new Vector3(cam.localPosition.x, 6, cam.localPosition.z);
-		cam.localPosition = new Vector3(cam.localPosition.x, cam.localPosition.y, -25);
+		cam.localEulerAngles = new Vector3(14, 0, 0);
+		cam.localPosition = new Vector3(0, 6, -25);
 		}
 	}
 	public void OnTriggerEnter(Collider hit) {
