@@ -27,17 +27,17 @@ public class Score : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Layout is relative to the screen: hheight is 2.5 screen-heights apart, e.g. 1080 tall gives
-	/// hheight 432.
+	/// Layout is relative to the screen: labelHeight is the screen height over 2.5, e.g. 1080 tall
+	/// gives 432.
 	/// </summary>
 	public void OnGUI(){
 		this.deaths = Death.deathCount;
 		GUI.color = Color.white;
        
-		var hheight = Screen.height / 2.5f;
+		var labelHeight = Screen.height / 2.5f;
 		// Dividing by 0.8 makes each label 1.25 screens wide, so centred text keeps room to
 		// overflow sideways.
-		var wwidth = Screen.width / .8f;
+		var labelWidth = Screen.width / .8f;
 		
 		fontStyle.fontSize = Screen.height / 15;
 		timeStyle.fontSize = Screen.height / 15;
@@ -46,15 +46,15 @@ public class Score : MonoBehaviour {
 		
 		   // Death count shown comes from OldLevel.oldDeaths; the deaths field assigned above is
 		   // not used here.
-		   GUI.Label(new Rect (Screen.width / 2 - wwidth /2 , (Screen.height / 2 ) -(14 * hheight /15), wwidth , hheight ), "Deaths: "+ OldLevel.oldDeaths , fontStyle);
+		   GUI.Label(new Rect (Screen.width / 2 - labelWidth /2 , (Screen.height / 2 ) -(14 * labelHeight /15), labelWidth , labelHeight ), "Deaths: "+ OldLevel.oldDeaths , fontStyle);
 		   
-		   GUI.Label(new Rect (Screen.width / 2 - wwidth /2 , (Screen.height / 2 ) -(2 * hheight /3), wwidth , hheight ), "Time: "+ Timer.textTime , timeStyle);
+		   GUI.Label(new Rect (Screen.width / 2 - labelWidth /2 , (Screen.height / 2 ) -(2 * labelHeight /3), labelWidth , labelHeight ), "Time: "+ Timer.textTime , timeStyle);
 		   
-		   GUI.Label(new Rect (Screen.width / 2 - wwidth /2, (Screen.height / 2 ) -(hheight /2.6f ), wwidth , hheight ), "Score: "+ Goal.score, scoreStyle);
+		   GUI.Label(new Rect (Screen.width / 2 - labelWidth /2, (Screen.height / 2 ) -(labelHeight /2.6f ), labelWidth , labelHeight ), "Score: "+ Goal.score, scoreStyle);
 		   
-		   // Labels stack downward: offsets 14/15, 2/3, 1/2.6 and 1/50 of hheight above the screen
-		   // centre.
-		   GUI.Label(new Rect (Screen.width / 2 - wwidth /2, (Screen.height / 2) -(hheight / 50), wwidth , hheight ), "High Score: "+ highScore, restartStyle);
+		   // Labels stack downward: offsets 14/15, 2/3, 1/2.6 and 1/50 of labelHeight above the
+		   // screen centre.
+		   GUI.Label(new Rect (Screen.width / 2 - labelWidth /2, (Screen.height / 2) -(labelHeight / 50), labelWidth , labelHeight ), "High Score: "+ highScore, restartStyle);
 		   
 		   
 		}
